@@ -1,0 +1,11 @@
+namespace dg2k007_Info.My
+{
+    [global::System.Runtime.CompilerServices.CompilerGenerated]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
+    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+    internal sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static MySettings defaultInstance = (MySettings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new MySettings());
+        public static MySettings Default => defaultInstance;
+    }
+}
