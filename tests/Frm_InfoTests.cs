@@ -35,11 +35,11 @@ namespace dg2k007_Info.Tests
         [Fact]
         public void ShowsTheHostValues()
         {
-            var Lines = Frm_InfoTests.Lines(new Frm_Info());
-            Assert.Contains("DB-Server: dbhost", Lines);
-            Assert.Contains("Database: KSDATA  KundenKn: K4711", Lines);
-            Assert.Contains("DB Version: 7.2 am: 01.06.2026 17:40", Lines);
-            Assert.Contains("Lizensiert für Anzahl MA: 25 Aktiv: 2", Lines);
+            var Texts = Lines(new Frm_Info());
+            Assert.Contains("DB-Server: dbhost", Texts);
+            Assert.Contains("Database: KSDATA  KundenKn: K4711", Texts);
+            Assert.Contains("DB Version: 7.2 am: 01.06.2026 17:40", Texts);
+            Assert.Contains("Lizensiert für Anzahl MA: 25 Aktiv: 2", Texts);
         }
 
         [Fact]
