@@ -32,6 +32,7 @@ namespace dg2k007_Info
             System.IO.FileInfo Lw_FileInfo;
 
             InitializeComponent();
+            Load += Frm_Info_Load;
 
             Lw_Version = SBSTools.ks001.SVER_GetVersion(ref Lw_DtVersion);
             if (Lw_Version.Length > 0)
@@ -201,6 +202,13 @@ namespace dg2k007_Info
                 ImageLocation = @"..\lib\pictures\logo_sbs.bmp",
                 Visible = false
             };
+        }
+
+        // VersionTxt is set by the caller after the constructor has run
+        private void Frm_Info_Load(object sender, EventArgs e)
+        {
+            if (VersionTxt.Length > 0)
+                LBL_Version.Text = "Version: " + VersionTxt + " - " + Conversions.ToString(new System.IO.FileInfo(Application.ExecutablePath).LastWriteTime);
         }
 
         private void LBL_Url_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
