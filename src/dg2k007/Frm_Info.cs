@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -168,7 +167,7 @@ namespace dg2k007_Info
                 }
             }
 
-            if (Operators.CompareString(My.MyProject.Application.Info.AssemblyName.ToUpper(), "KSSYSTEM", false) != 0)
+            if (My.MyProject.Application.Info.AssemblyName.ToUpper() != "KSSYSTEM")
             {
                 LwS_String = My.MyProject.Application.Info.AssemblyName;
             }
@@ -177,12 +176,12 @@ namespace dg2k007_Info
                 LwS_String = "PKS-System";
             }
 
-            LBL_KundenKn.Text = Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject("Database: ", SBSTools.to020.GCLV_Global.GetValue("DBNAME")), "  KundenKn: "), SBSTools.SysVar.G_KUNDENKN));
-            LBL_Application.Text = Conversions.ToString(My.MyProject.Application.Info.ProductName);
+            LBL_KundenKn.Text = "Database: " + SBSTools.to020.GCLV_Global.GetValue("DBNAME") + "  KundenKn: " + SBSTools.SysVar.G_KUNDENKN;
+            LBL_Application.Text = My.MyProject.Application.Info.ProductName;
             LBL_Description.Text = My.MyProject.Application.Info.Description;
             if (LBL_Lic != null)
             {
-                LBL_Lic.Text = "Lizensiert für Anzahl MA: " + SBSTools.SysVar.G_LicMaxPers + " Aktiv: " + SBSTools.ks001.ISN_PersGet(DateAndTime.Now.ToString()).ToString();
+                LBL_Lic.Text = "Lizensiert für Anzahl MA: " + SBSTools.SysVar.G_LicMaxPers + " Aktiv: " + SBSTools.ks001.ISN_PersGet(DateTime.Now.ToString()).ToString();
             }
 
             LBL_Copyright.Text = My.MyProject.Application.Info.Copyright;

@@ -4,14 +4,6 @@
 using System;
 using System.Reflection;
 
-namespace Microsoft.VisualBasic
-{
-    public sealed class DateAndTime
-    {
-        public static DateTime Now => DateTime.Now;
-    }
-}
-
 namespace Microsoft.VisualBasic.CompilerServices
 {
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
@@ -24,14 +16,6 @@ namespace Microsoft.VisualBasic.CompilerServices
         public static string ToString(DateTime Value) => Value.ToString("G");
 
         public static string ToString(object Value) => Value?.ToString();
-    }
-
-    public sealed class Operators
-    {
-        // Concatenation, as the callers use it on text.
-        public static object AddObject(object Left, object Right) => Conversions.ToString(Left) + Conversions.ToString(Right);
-
-        public static int CompareString(string Left, string Right, bool TextCompare) => string.Compare(Left ?? "", Right ?? "", TextCompare ? StringComparison.CurrentCultureIgnoreCase : StringComparison.Ordinal);
     }
 }
 
