@@ -26,8 +26,8 @@ namespace dg2k007_Info
             DateTime Lw_DtVersion = default(DateTime);
             string Lw_Version;
             string LwS_VerDat = "";
-            string LwS_String = "";
-            FontFamily LW_EFo_Family = FontFamily.GenericSansSerif;
+            string LwS_AppName = "";
+            FontFamily Lw_FontFamily = FontFamily.GenericSansSerif;
             System.IO.FileInfo Lw_FileInfo;
 
             InitializeComponent();
@@ -87,7 +87,7 @@ namespace dg2k007_Info
                 Parent = this,
                 Dock = DockStyle.Top,
                 TextAlign = ContentAlignment.MiddleCenter,
-                Font = new Font(LW_EFo_Family, 8f, FontStyle.Bold)
+                Font = new Font(Lw_FontFamily, 8f, FontStyle.Bold)
             };
 
             // Create a Version Service
@@ -124,7 +124,7 @@ namespace dg2k007_Info
                 Height = 30,
                 Dock = DockStyle.Top,
                 TextAlign = ContentAlignment.MiddleCenter,
-                Font = new Font(LW_EFo_Family, 8f, FontStyle.Regular)
+                Font = new Font(Lw_FontFamily, 8f, FontStyle.Regular)
             };
 
             // Create a Server label
@@ -169,11 +169,11 @@ namespace dg2k007_Info
 
             if (My.MyProject.Application.Info.AssemblyName.ToUpper() != "KSSYSTEM")
             {
-                LwS_String = My.MyProject.Application.Info.AssemblyName;
+                LwS_AppName = My.MyProject.Application.Info.AssemblyName;
             }
             else
             {
-                LwS_String = "PKS-System";
+                LwS_AppName = "PKS-System";
             }
 
             LBL_KundenKn.Text = "Database: " + SBSTools.to020.GCLV_Global.GetValue("DBNAME") + "  KundenKn: " + SBSTools.SysVar.G_KUNDENKN;
