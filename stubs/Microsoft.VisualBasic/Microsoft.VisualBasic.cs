@@ -14,8 +14,6 @@ namespace Microsoft.VisualBasic.CompilerServices
     public sealed class Conversions
     {
         public static string ToString(DateTime Value) => Value.ToString("G");
-
-        public static string ToString(object Value) => Value?.ToString();
     }
 }
 
